@@ -9,9 +9,9 @@ public class GameTests {
     Host.Load();
   }
 
-  static void Frames (int count) {
+  static void Frames (int count, string names = "") {
     for (int i = 0; i < count; i++) {
-      Host.Frame("");
+      Host.Frame(names);
     }
   }
 
@@ -52,8 +52,7 @@ public class GameTests {
 
   [Fact]
   public void IdleBringsTheTitleBack () {
-    Frames(300);
-    Host.Frame("space");
+    Frames(600, "space");
     Frames(490);
     Assert.Equal(1, Application.loadedLevel);
     Frames(20);

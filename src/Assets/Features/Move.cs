@@ -14,7 +14,7 @@ public class Move : MonoBehaviour {
   }
   
   void Update () {
-    if (Input.anyKeyDown) {
+    if (Input.anyKey) {
       lastInteractionTime = Time.time;
     } else if (!Input.anyKey) {
       if (Time.time - lastInteractionTime > 10) {
