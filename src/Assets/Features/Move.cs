@@ -16,7 +16,7 @@ public class Move : MonoBehaviour {
   void Update () {
     if (Input.anyKey) {
       lastInteractionTime = Time.time;
-    } else if (!Input.anyKey) {
+    } else {
       if (Time.time - lastInteractionTime > 10) {
         Application.LoadLevel(0);
       }
