@@ -16,11 +16,12 @@ public class Host {
     label.cam.transform.position = new Vector3(0, 0, -10);
     label.worldOffsetX = 1;
     label.worldOffsetY = 1;
-    level = new LoadLevel();
     if (loaded == 1) {
       level = ball = new Move();
       ball.rigidbody = new Rigidbody();
       Call(ball, "Start");
+    } else {
+      level = new LoadLevel();
     }
     Call(label, "Start");
     Console.WriteLine("level " + loaded + ", label " + Show(label.transform.position));
